@@ -1,0 +1,25 @@
+using System;
+using System.Runtime.InteropServices;
+
+
+namespace Lorvotro.BlackBox
+{
+    /// <summary>
+    /// A 64-byte device record with the same layout as the other device records.
+    /// </summary>
+    [Serializable(), StructLayout(LayoutKind.Sequential, Pack = 1)]
+    public struct SB210_DEV_INFO
+    {
+        /// <summary>
+        /// Must be exactly 32 bytes when marshalled.
+        /// </summary>
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 32)]
+        public byte[] MODEL_NAME;       // 32buffer // Device ID OR MODEL_NAME (Ex: RD555H/RD700/RD555)
+        public uint VERSION_MAJOR;
+        public uint VERSION_MINOR1;
+        public uint VERSION_MINOR2;
+        public uint nLanguage;                // [장치 설정 The device setting] 적용 Cur_language (inital: Enghlish, Korean, Chinese) 
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 4)]
+        public uint[] PAD;
+    }
+}
