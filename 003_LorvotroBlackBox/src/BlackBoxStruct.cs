@@ -136,6 +136,21 @@ namespace Lorvotro.BlackBox
     }
 
     /// <summary>
+    /// This is the SB500 Speed Control In-dash Settings, the gps speed info for driving mode: six
+    /// UInt32 values, giving 24 bytes.
+    /// </summary>
+    [Serializable, StructLayout(LayoutKind.Sequential, Pack = 1)]
+    public struct SB500_GPS_INFO
+    {
+        public UInt32 nSpeedWarning;		// speed warning: 0(OFF)/ 1(ON)
+        public UInt32 nSpeedLimit;			// speed above which the warning sounds
+        public UInt32 nSpeedUnit;			// speed unit: 0(km/h)/ 1(mph)
+        public UInt32 nSpeedDisplay;		// speed shown on the recording: 0(OFF)/ 1(ON)
+        public UInt32 nSpeedVolume;			// warning sound volume
+        public UInt32 nDrivingSpeed;		// speed from which the device counts as driving
+    }
+
+    /// <summary>
     /// This is the fixed binary settings block for the SB500. It is laid out field for field like
     /// SB250_UI_CONFIG_INFO but uses the SB500 sub-structures. With Pack = 1, order and sizes alone
     /// set the offsets, so any change must keep nChecksumValue last and at the same offset.
