@@ -39,5 +39,18 @@ public class FileTests : IDisposable
         string path = "kept";
         Assert.Equal(-1, file.LoadFileToCount(ref path));
         Assert.Equal("kept", path);
+
+        // The failed read must not keep the file open: the next save and load still work.
+        file.SaveCountToFile(5, "Shots");
+        Assert.Equal(5, file.LoadFileToCount(ref path));
+    }
+
+    [Fact]
+    public void FailedSaveLeavesTheFileFreeForTheNextSave()
+    {
+        file.SaveCountToFile(3, null);
+        file.SaveCountToFile(4, "Shots");
+        string path = null;
+        Assert.Equal(4, file.LoadFileToCount(ref path));
     }
 }

@@ -25,15 +25,16 @@ namespace Lorvotro.BlackBox
         {
             try
             {
-                FileStream fileStream = new FileStream(FILE_NAME, FileMode.Create);
-                BinaryWriter binaryWriter = new BinaryWriter(fileStream);
-
-                // Written as a 4-byte int, then a length-prefixed string. LoadFileToCount must
-                // read in this same order.
-                binaryWriter.Write(cnt);
-                binaryWriter.Write(path);
-                binaryWriter.Close();
-                fileStream.Close();
+                using (FileStream fileStream = new FileStream(FILE_NAME, FileMode.Create))
+                using (BinaryWriter binaryWriter = new BinaryWriter(fileStream))
+                {
+                    // Written as a 4-byte int, then a length-prefixed string. LoadFileToCount must
+                    // read in this same order.
+                    binaryWriter.Write(cnt);
+                    binaryWriter.Write(path);
+                    binaryWriter.Close();
+                    fileStream.Close();
+                }
             }
             catch (Exception)
             {
@@ -58,13 +59,14 @@ namespace Lorvotro.BlackBox
                 }
 
                 Int32 cnt;
-                FileStream fileStream = new FileStream(FILE_NAME, FileMode.Open, FileAccess.Read);
-                BinaryReader binaryReader = new BinaryReader(fileStream);
-
-                cnt = binaryReader.ReadInt32();
-                path = binaryReader.ReadString();
-                binaryReader.Close();
-                fileStream.Close();
+                using (FileStream fileStream = new FileStream(FILE_NAME, FileMode.Open, FileAccess.Read))
+                using (BinaryReader binaryReader = new BinaryReader(fileStream))
+                {
+                    cnt = binaryReader.ReadInt32();
+                    path = binaryReader.ReadString();
+                    binaryReader.Close();
+                    fileStream.Close();
+                }
 
                 return cnt;
             }
