@@ -1,18 +1,5 @@
 using System;
 using System.Collections.ObjectModel;
-using System.Runtime.CompilerServices;
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Interop;
-using System.Windows.Automation.Peers;
-using System.Windows.Automation.Provider;
-using System.Net.Sockets;
-using Microsoft.Win32;
-using System.Windows.Threading;
-using System.Resources;
-using System.Runtime.InteropServices.ComTypes;
-
-
 using System.Windows.Forms;
 
 namespace Lorvotro.BlackBox
