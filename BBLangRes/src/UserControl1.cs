@@ -22,7 +22,7 @@ namespace BBLangRes
         {
             InitializeComponent();
 
-            if((language == null)) {
+            if (language == null) {
                 try {
                     filelist = Directory.GetFiles("Language");
                     filelistCount =  filelist.Length;
@@ -42,7 +42,7 @@ namespace BBLangRes
                 count = language.Length;
             }
 
-            if ((modelInfo == null)) {
+            if (modelInfo == null) {
                 // FindResource throws if Model_Count or any numbered model key is absent, so the
                 // constructor fails rather than returning a partial list.
                 md_count = (int)this.FindResource("Model_Count");
