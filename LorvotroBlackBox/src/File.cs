@@ -30,8 +30,6 @@ namespace Lorvotro.BlackBox
                     // read in this same order.
                     binaryWriter.Write(cnt);
                     binaryWriter.Write(path);
-                    binaryWriter.Close();
-                    fileStream.Close();
                 }
             }
             catch (Exception)
@@ -62,8 +60,6 @@ namespace Lorvotro.BlackBox
                 {
                     cnt = binaryReader.ReadInt32();
                     path = binaryReader.ReadString();
-                    binaryReader.Close();
-                    fileStream.Close();
                 }
 
                 return cnt;
